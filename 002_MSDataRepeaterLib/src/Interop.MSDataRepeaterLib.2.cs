@@ -125,6 +125,39 @@ namespace MSDataRepeaterLib
     public delegate void DDataRepeaterEvents_VisibleRecordsChangedEventHandler();
 
     /// <summary>
+    /// The control's events as .NET events. The runtime creates the provider named here for a
+    /// wrapper of the control, and the provider connects each handler to the control's
+    /// DDataRepeaterEvents connection point.
+    /// </summary>
+    [ComEventInterface(typeof(DDataRepeaterEvents), typeof(DDataRepeaterEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface DDataRepeaterEvents_Event
+    {
+        event DDataRepeaterEvents_ClickEventHandler Click;
+        event DDataRepeaterEvents_DblClickEventHandler DblClick;
+        event DDataRepeaterEvents_KeyDownEventHandler KeyDown;
+        event DDataRepeaterEvents_KeyUpEventHandler KeyUp;
+        event DDataRepeaterEvents_KeyPressEventHandler KeyPress;
+        event DDataRepeaterEvents_MouseDownEventHandler MouseDown;
+        event DDataRepeaterEvents_MouseMoveEventHandler MouseMove;
+        event DDataRepeaterEvents_MouseUpEventHandler MouseUp;
+        event DDataRepeaterEvents_ActiveRowChangedEventHandler ActiveRowChanged;
+        event DDataRepeaterEvents_VisibleRecordsChangedEventHandler VisibleRecordsChanged;
+        event DDataRepeaterEvents_CurrentRecordChangedEventHandler CurrentRecordChanged;
+        event DDataRepeaterEvents_DataUpdateEventHandler DataUpdate;
+        event DDataRepeaterEvents_RepeatedControlLoadedEventHandler RepeatedControlLoaded;
+        event DDataRepeaterEvents_RepeatedControlUnloadEventHandler RepeatedControlUnload;
+    }
+
+    [ComImport]
+    [Guid("5DBB7C60-8909-11D0-9483-00A0C91110ED")]
+    [CoClass(typeof(DataRepeaterClass))]
+    public interface DataRepeater : IDataRepeater, DDataRepeaterEvents_Event
+    {
+    }
+
+    /// <summary>
     /// The class has no managed body, and every call goes to the COM control named by this Guid.
     /// The control can only be created where its native component is registered.
     /// </summary>
@@ -150,6 +183,34 @@ namespace MSDataRepeaterLib
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(-550)]
         public virtual extern void Refresh();
+
+        public virtual extern event DDataRepeaterEvents_ClickEventHandler Click;
+
+        public virtual extern event DDataRepeaterEvents_DblClickEventHandler DblClick;
+
+        public virtual extern event DDataRepeaterEvents_KeyDownEventHandler KeyDown;
+
+        public virtual extern event DDataRepeaterEvents_KeyUpEventHandler KeyUp;
+
+        public virtual extern event DDataRepeaterEvents_KeyPressEventHandler KeyPress;
+
+        public virtual extern event DDataRepeaterEvents_MouseDownEventHandler MouseDown;
+
+        public virtual extern event DDataRepeaterEvents_MouseMoveEventHandler MouseMove;
+
+        public virtual extern event DDataRepeaterEvents_MouseUpEventHandler MouseUp;
+
+        public virtual extern event DDataRepeaterEvents_ActiveRowChangedEventHandler ActiveRowChanged;
+
+        public virtual extern event DDataRepeaterEvents_VisibleRecordsChangedEventHandler VisibleRecordsChanged;
+
+        public virtual extern event DDataRepeaterEvents_CurrentRecordChangedEventHandler CurrentRecordChanged;
+
+        public virtual extern event DDataRepeaterEvents_DataUpdateEventHandler DataUpdate;
+
+        public virtual extern event DDataRepeaterEvents_RepeatedControlLoadedEventHandler RepeatedControlLoaded;
+
+        public virtual extern event DDataRepeaterEvents_RepeatedControlUnloadEventHandler RepeatedControlUnload;
     }
 
     [Guid("FC821376-D17B-11D0-A319-00AA00688B10")]
@@ -335,6 +396,20 @@ namespace MSDataRepeaterLib
         /// vertical flags, even though drpBoth is 1 plus 2.
         /// </summary>
         drpAuto = 4
+    }
+
+    [ComImport]
+    [Guid("7D21A592-FC9B-11D0-A320-00AA00688B10")]
+    [CoClass(typeof(RepeaterBindingClass))]
+    public interface RepeaterBinding : IRepeaterBinding
+    {
+    }
+
+    [ComImport]
+    [Guid("7D21A590-FC9B-11D0-A320-00AA00688B10")]
+    [CoClass(typeof(RepeaterBindingsClass))]
+    public interface RepeaterBindings : IRepeaterBindings
+    {
     }
 
     /// <summary>
