@@ -58,14 +58,14 @@ static class Program
         Console.WriteLine("provider disposed: " + control.SinkCount + " sinks advised");
 
         // 3. The control's methods through the interop types.
-        DataRepeater repeater = (DataRepeater)Wrap(control, typeof(DataRepeaterClass));
+        DataRepeater repeater = (DataRepeater)DataRepeaterControl.Wrap(control, typeof(DataRepeaterClass));
         repeater.AboutBox();
         repeater.Refresh();
         Console.WriteLine("through DataRepeater: AboutBox calls " + control.AboutBoxCalls + ", Refresh calls " + control.RefreshCalls);
 
         // 4. Field bindings through the interop types. Mono cannot enumerate through this wrapper.
         RepeaterBindingsControl bindingsControl = new RepeaterBindingsControl();
-        RepeaterBindings bindings = (RepeaterBindings)Wrap(bindingsControl, typeof(RepeaterBindingsClass));
+        RepeaterBindings bindings = (RepeaterBindings)DataRepeaterControl.Wrap(bindingsControl, typeof(RepeaterBindingsClass));
         RepeaterBinding binding = bindings.Add("Text", "Name");
         bindings.Add("Caption", "City", null, "city");
         object tag = "first";
@@ -80,15 +80,6 @@ static class Program
         Console.WriteLine("removed by position 1: " + Describe(bindingsControl));
         bindings.Clear();
         Console.WriteLine("cleared: " + bindingsControl.Bindings.Count + " bindings");
-    }
-
-    // A COM wrapper of a managed object, as the control's own objects reach a program.
-    static object Wrap(object managed, Type comClass)
-    {
-        IntPtr unknown = Marshal.GetIUnknownForObject(managed);
-        object wrapper = Marshal.GetTypedObjectForIUnknown(unknown, comClass);
-        Marshal.Release(unknown);
-        return wrapper;
     }
 
     static string Describe(RepeaterBindingsControl bindings)

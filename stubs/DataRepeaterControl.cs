@@ -35,10 +35,20 @@ namespace Stubs
         {
             if (riid != typeof(DDataRepeaterEvents).GUID)
                 throw new COMException("No connection point for this interface", CONNECT_E_NOCONNECTION);
-            IntPtr unknown = Marshal.GetIUnknownForObject(this);
-            ppCP = (IConnectionPoint)Marshal.GetTypedObjectForIUnknown(unknown, Type.GetType("System.__ComObject"));
-            Marshal.Release(unknown);
+            ppCP = (IConnectionPoint)Wrap(this, Type.GetType("System.__ComObject"));
             ConnectionPointsFound++;
+        }
+
+        /// <summary>
+        /// A COM wrapper of a managed object, of the given [ComImport] class, as the control's own
+        /// objects reach a program.
+        /// </summary>
+        public static object Wrap(object managed, Type comClass)
+        {
+            IntPtr unknown = Marshal.GetIUnknownForObject(managed);
+            object wrapper = Marshal.GetTypedObjectForIUnknown(unknown, comClass);
+            Marshal.Release(unknown);
+            return wrapper;
         }
 
         public void Advise(object pUnkSink, out int pdwCookie)

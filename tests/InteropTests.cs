@@ -15,14 +15,6 @@ public class InteropTests
         return (DDataRepeaterEvents_Event)Activator.CreateInstance(attribute.EventProvider, control);
     }
 
-    static object Wrap(object managed, Type comClass)
-    {
-        IntPtr unknown = Marshal.GetIUnknownForObject(managed);
-        object wrapper = Marshal.GetTypedObjectForIUnknown(unknown, comClass);
-        Marshal.Release(unknown);
-        return wrapper;
-    }
-
     [Fact]
     public void EventsReachDelegatesThroughTheProvider()
     {
@@ -104,7 +96,7 @@ public class InteropTests
     public void MethodsReachTheControlThroughDataRepeater()
     {
         DataRepeaterControl control = new DataRepeaterControl();
-        DataRepeater repeater = (DataRepeater)Wrap(control, typeof(DataRepeaterClass));
+        DataRepeater repeater = (DataRepeater)DataRepeaterControl.Wrap(control, typeof(DataRepeaterClass));
 
         repeater.AboutBox();
         repeater.Refresh();
@@ -117,7 +109,7 @@ public class InteropTests
     public void BindingsAreManagedThroughRepeaterBindings()
     {
         RepeaterBindingsControl control = new RepeaterBindingsControl();
-        RepeaterBindings bindings = (RepeaterBindings)Wrap(control, typeof(RepeaterBindingsClass));
+        RepeaterBindings bindings = (RepeaterBindings)DataRepeaterControl.Wrap(control, typeof(RepeaterBindingsClass));
 
         RepeaterBinding name = bindings.Add("Text", "Name");
         bindings.Add("Caption", "City", null, "city");
