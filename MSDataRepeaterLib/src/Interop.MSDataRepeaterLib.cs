@@ -22,9 +22,8 @@ namespace MSDataRepeaterLib
     public sealed class DDataRepeaterEvents_SinkHelper : DDataRepeaterEvents {
 
         /// <summary>
-        /// Starts at zero and is never changed by the code shown here. Whatever connects this sink
-        /// to the control is expected to store its connection cookie here so the same link can be
-        /// removed later.
+        /// Starts at zero. The event provider stores here the cookie that Advise gave for this sink,
+        /// so the same link can be removed later.
         /// </summary>
         public int m_dwCookie;
         /// <summary>
@@ -56,23 +55,23 @@ namespace MSDataRepeaterLib
         /// The key code comes in by ref so the handler's change reaches the control. For example, a
         /// handler that sets it to zero hands back zero.
         /// </summary>
-        public void KeyDown(ref short a, short b) {
-            if (m_KeyDownDelegate != null) m_KeyDownDelegate(ref a, b);
+        public void KeyDown(ref short KeyCode, short Shift) {
+            if (m_KeyDownDelegate != null) m_KeyDownDelegate(ref KeyCode, Shift);
         }
-        public void KeyUp(ref short a, short b) {
-            if (m_KeyUpDelegate != null) m_KeyUpDelegate(ref a, b);
+        public void KeyUp(ref short KeyCode, short Shift) {
+            if (m_KeyUpDelegate != null) m_KeyUpDelegate(ref KeyCode, Shift);
         }
-        public void KeyPress(ref short a) {
-            if (m_KeyPressDelegate != null) m_KeyPressDelegate(ref a);
+        public void KeyPress(ref short KeyAscii) {
+            if (m_KeyPressDelegate != null) m_KeyPressDelegate(ref KeyAscii);
         }
-        public void MouseDown(short a, short b, int c, int d) {
-            if (m_MouseDownDelegate != null) m_MouseDownDelegate(a, b, c, d);
+        public void MouseDown(short Button, short Shift, int x, int y) {
+            if (m_MouseDownDelegate != null) m_MouseDownDelegate(Button, Shift, x, y);
         }
-        public void MouseMove(short a, short b, int c, int d) {
-            if (m_MouseMoveDelegate != null) m_MouseMoveDelegate(a, b, c, d);
+        public void MouseMove(short Button, short Shift, int x, int y) {
+            if (m_MouseMoveDelegate != null) m_MouseMoveDelegate(Button, Shift, x, y);
         }
-        public void MouseUp(short a, short b, int c, int d) {
-            if (m_MouseUpDelegate != null) m_MouseUpDelegate(a, b, c, d);
+        public void MouseUp(short Button, short Shift, int x, int y) {
+            if (m_MouseUpDelegate != null) m_MouseUpDelegate(Button, Shift, x, y);
         }
         public void ActiveRowChanged() {
             if (m_ActiveRowChangedDelegate != null) m_ActiveRowChangedDelegate();
@@ -86,8 +85,8 @@ namespace MSDataRepeaterLib
         /// <summary>
         /// The first argument is by ref so the handler can write a value back to the control.
         /// </summary>
-        public void DataUpdate(ref bool a, object b, string c) {
-            if (m_DataUpdateDelegate != null) m_DataUpdateDelegate(ref a, b, c);
+        public void DataUpdate(ref bool Cancel, object Record, string Field) {
+            if (m_DataUpdateDelegate != null) m_DataUpdateDelegate(ref Cancel, Record, Field);
         }
         public void RepeatedControlLoaded() {
             if (m_RepeatedControlLoadedDelegate != null) m_RepeatedControlLoadedDelegate();
