@@ -26,7 +26,7 @@ namespace MSDataRepeaterLib
 		{
 			// Identifies the control's outgoing event interface. FindConnectionPoint fails unless
 			// the container exposes a connection point for exactly this interface.
-			Guid SrcItf = new Guid(0x5EED19E0,0x8909,0x11D0,0x94,0x83,0x00,0xA0,0xC9,0x11,0x10,0xED);
+			Guid SrcItf = typeof(DDataRepeaterEvents).GUID;
 
 			IConnectionPoint tempConnectionPoint = null;
 

@@ -126,7 +126,7 @@ namespace MSDataRepeaterLib
     [ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable)]
     [Guid("5EED19E0-8909-11D0-9483-00A0C91110ED")]
-    [InterfaceType(2)]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface DDataRepeaterEvents
     {
         /// <summary>
@@ -281,10 +281,10 @@ namespace MSDataRepeaterLib
     public class DataRepeaterClass : IDataRepeater, DataRepeater, DDataRepeaterEvents_Event
     {
         /// <summary>
-        /// TypeLibFunc 64 hides AboutBox from object browsers; it can still be called.
+        /// FHidden hides AboutBox from object browsers; it can still be called.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(-552)]
         public virtual extern void AboutBox();
 
@@ -412,16 +412,16 @@ namespace MSDataRepeaterLib
     }
 
     /// <summary>
-    /// TypeLibType 4304 marks this as a dual, dispatchable interface, so the declaration order of
+    /// These flags mark this as a dual, dispatchable interface, so the declaration order of
     /// members must follow the type library's vtable.
     /// </summary>
     [ComImport]
     [Guid("5DBB7C60-8909-11D0-9483-00A0C91110ED")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IDataRepeater
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [DispId(-552)]
         void AboutBox();
 
@@ -431,7 +431,7 @@ namespace MSDataRepeaterLib
     }
 
     [ComImport]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("7D21A592-FC9B-11D0-A320-00AA00688B10")]
     public interface IRepeaterBinding
     {
@@ -451,7 +451,7 @@ namespace MSDataRepeaterLib
 
     [ComImport]
     [Guid("7D21A590-FC9B-11D0-A320-00AA00688B10")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IRepeaterBindings : System.Collections.IEnumerable
     {
         [DispId(201)]
@@ -480,7 +480,7 @@ namespace MSDataRepeaterLib
         /// through this member and the custom marshaler turns the native variant enumerator into an
         /// IEnumerator.
         /// </summary>
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -563,7 +563,7 @@ namespace MSDataRepeaterLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Remove([MarshalAs(UnmanagedType.Struct), In] ref object pvItem);
 
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
