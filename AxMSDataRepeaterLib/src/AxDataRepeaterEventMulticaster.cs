@@ -32,10 +32,9 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void Click() 
 		{
-			System.EventArgs e = new System.EventArgs();
 			// The wrapper, not this sink, is passed as sender, so handlers see the control they
 			// subscribed to.
-			parent.RaiseOnClickEvent(parent, e);
+			parent.RaiseOnClickEvent(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -43,8 +42,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void DblClick() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnDblClick(parent, e);
+			parent.RaiseOnDblClick(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -138,8 +136,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void ActiveRowChanged() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnActiveRowChanged(parent, e);
+			parent.RaiseOnActiveRowChanged(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -147,8 +144,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void VisibleRecordsChanged() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnVisibleRecordsChanged(parent, e);
+			parent.RaiseOnVisibleRecordsChanged(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -156,8 +152,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void CurrentRecordChanged() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnCurrentRecordChanged(parent, e);
+			parent.RaiseOnCurrentRecordChanged(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -181,8 +176,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void RepeatedControlLoaded() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnRepeatedControlLoaded(parent, e);
+			parent.RaiseOnRepeatedControlLoaded(parent, new System.EventArgs());
 		}
 
         /// <summary>
@@ -190,8 +184,7 @@ using System.Runtime.InteropServices;
         ///</summary>
 		public virtual void RepeatedControlUnload() 
 		{
-			System.EventArgs e = new System.EventArgs();
-			parent.RaiseOnRepeatedControlUnload(parent, e);
+			parent.RaiseOnRepeatedControlUnload(parent, new System.EventArgs());
 		}
 	}
 }

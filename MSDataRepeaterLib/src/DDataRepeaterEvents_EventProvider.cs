@@ -33,7 +33,7 @@ namespace MSDataRepeaterLib
 			// A failing HRESULT surfaces as an exception. That leaves m_ConnectionPoint null, so
 			// the next add_ call runs Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref SrcItf, out tempConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)tempConnectionPoint;
+			m_ConnectionPoint = tempConnectionPoint;
 			// A fresh list is built on every Init because the last removal nulls both this list
 			// and the connection point.
 			m_aEventSinkHelpers = new ArrayList();
