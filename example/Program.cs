@@ -12,7 +12,7 @@ static class Program
 {
     static void Main()
     {
-        // 1. The control's events reach handlers on AxDataRepeater.
+        // The control's events reach handlers on AxDataRepeater.
         DataRepeaterControl control = new DataRepeaterControl();
         AxDataRepeater ax = new AxDataRepeater();
         ax.ClickEvent += (sender, e) => Console.WriteLine("AxDataRepeater.ClickEvent, sender is the wrapper: " + (sender == ax));
@@ -34,7 +34,7 @@ static class Program
         connectionPoint.Unadvise(cookie);
         Marshal.ReleaseComObject(connectionPoint);
 
-        // 2. The control's events reach .NET delegates through DDataRepeaterEvents_Event, whose
+        // The control's events reach .NET delegates through DDataRepeaterEvents_Event, whose
         // provider is created from the ComEventInterface attribute, as the runtime does.
         control = new DataRepeaterControl();
         ComEventInterfaceAttribute attribute = (ComEventInterfaceAttribute)typeof(DDataRepeaterEvents_Event)
@@ -57,13 +57,13 @@ static class Program
         ((IDisposable)provider).Dispose();
         Console.WriteLine("provider disposed: " + control.SinkCount + " sinks advised");
 
-        // 3. The control's methods through the interop types.
+        // The control's methods through the interop types.
         DataRepeater repeater = (DataRepeater)DataRepeaterControl.Wrap(control, typeof(DataRepeaterClass));
         repeater.AboutBox();
         repeater.Refresh();
         Console.WriteLine("through DataRepeater: AboutBox calls " + control.AboutBoxCalls + ", Refresh calls " + control.RefreshCalls);
 
-        // 4. Field bindings through the interop types. Mono cannot enumerate through this wrapper.
+        // Field bindings through the interop types. Mono cannot enumerate through this wrapper.
         RepeaterBindingsControl bindingsControl = new RepeaterBindingsControl();
         RepeaterBindings bindings = (RepeaterBindings)DataRepeaterControl.Wrap(bindingsControl, typeof(RepeaterBindingsClass));
         RepeaterBinding binding = bindings.Add("Text", "Name");

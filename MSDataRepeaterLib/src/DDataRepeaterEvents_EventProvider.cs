@@ -854,8 +854,7 @@ namespace MSDataRepeaterLib
 
 		public void Dispose()
 		{
-			// Runs the finalizer's work right away. SuppressFinalize then keeps the garbage
-			// collector from running it a second time.
+			// Finalize unadvises every handler left and releases the connection point.
 			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
